@@ -1,0 +1,64 @@
+namespace SellaVia.EPiServer.SearchAndReplace
+{
+using System;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+
+
+/// <summary>
+/// This accessor exposes the XmlFilePathType enum. Its members are read by name as static fields of
+/// the enum type.
+/// </summary>
+[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.XmlFilePathType")]
+public class XmlFilePathType_Accessor : BaseShadow {
+    
+    protected static PrivateType m_privateType;
+    
+    static XmlFilePathType_Accessor() {
+        // The name must match the loaded assembly's identity exactly, or PrivateType cannot find
+        // the enum.
+        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.XmlFilePathType");
+    }
+    
+    public XmlFilePathType_Accessor(PrivateObject a) : 
+            base(a) {
+    }
+    
+    public XmlFilePathType_Accessor() : 
+            base(new PrivateObject(m_privateType.ReferencedType, ((object[])(null)))) {
+    }
+    
+    public static PrivateType ShadowedType {
+        get {
+            return m_privateType;
+        }
+    }
+    
+    public static XmlFilePathType_Accessor AttachShadow(object a) {
+        return new XmlFilePathType_Accessor(new PrivateObject(a, m_privateType));
+    }
+    
+    [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("value__")]
+    public int value__ {
+        get {
+            return ((int)(m_privateObject.GetField("value__")));
+        }
+        set {
+            m_privateObject.SetField("value__", value);
+        }
+    }
+    
+    [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("FilePath")]
+    public static global::SellaVia.EPiServer.SearchAndReplace.XmlFilePathType FilePath {
+        get {
+            return ((global::SellaVia.EPiServer.SearchAndReplace.XmlFilePathType)(m_privateType.GetStaticField("FilePath")));
+        }
+    }
+    
+    [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Absolute")]
+    public static global::SellaVia.EPiServer.SearchAndReplace.XmlFilePathType Absolute {
+        get {
+            return ((global::SellaVia.EPiServer.SearchAndReplace.XmlFilePathType)(m_privateType.GetStaticField("Absolute")));
+        }
+    }
+}
+}
