@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace
+namespace TalleNex.EPiServer.SearchAndReplace
 {
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     
@@ -8,7 +8,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
     /// a rename or signature change in the target shows up only when a test runs, never at compile
     /// time.
     /// </summary>
-    [Shadowing("SellaVia.EPiServer.SearchAndReplace.EntityBase")]
+    [Shadowing("TalleNex.EPiServer.SearchAndReplace.EntityBase")]
     public class EntityBase_Accessor : BaseShadow
     {
         protected static PrivateType m_privateType;
@@ -17,7 +17,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
         {
             // The assembly string must match the built assembly's name and version exactly. If the
             // load fails here, the first use of this class throws TypeInitializationException.
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.EntityBase");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.EntityBase");
         }
 
         public EntityBase_Accessor(PrivateObject a) : 

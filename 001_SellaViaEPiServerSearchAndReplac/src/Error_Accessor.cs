@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace
+namespace TalleNex.EPiServer.SearchAndReplace
 {
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     using System;
@@ -8,7 +8,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
     /// Shadows the Error record; it derives from the base entity shim so members declared on the
     /// base stay reachable through the same wrapped object.
     /// </summary>
-    [ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.Error")]
+    [ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.Error")]
     public class Error_Accessor : EntityBase_Accessor
     {
         
@@ -22,8 +22,8 @@ namespace SellaVia.EPiServer.SearchAndReplace
         {
             // Resolved by assembly-qualified name at run time, so this must track the assembly
             // name, version and namespace of the Error class.
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, Publ" +
-                    "icKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Error");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, Publ" +
+                    "icKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Error");
         }
         
         /// <summary>

@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace
+namespace TalleNex.EPiServer.SearchAndReplace
 {
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     
@@ -8,7 +8,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
     /// HasChanges forwards also work on a wrapped Page. They use the same per-instance
     /// PrivateObject that this class's members use.
     /// </summary>
-    [Shadowing("SellaVia.EPiServer.SearchAndReplace.Page")]
+    [Shadowing("TalleNex.EPiServer.SearchAndReplace.Page")]
     public class Page_Accessor : EntityBase_Accessor
     {
         /// <summary>
@@ -19,7 +19,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
 
         static Page_Accessor()
         {
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Page");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Page");
         }
 
         public Page_Accessor(PrivateObject a) : 

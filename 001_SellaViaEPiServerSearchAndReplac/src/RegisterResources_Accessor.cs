@@ -1,11 +1,11 @@
-namespace SellaVia.EPiServer.SearchAndReplace
+namespace TalleNex.EPiServer.SearchAndReplace
 {
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     /// <summary>
     /// Only static members are shadowed, so tests call them through the class and need no instance.
     /// AttachShadow and the constructor exist only to follow the common shadow pattern.
     /// </summary>
-    [Shadowing("SellaVia.EPiServer.SearchAndReplace.RegisterResources")]
+    [Shadowing("TalleNex.EPiServer.SearchAndReplace.RegisterResources")]
     public class RegisterResources_Accessor : BaseShadow
     {
         
@@ -13,7 +13,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
         
         static RegisterResources_Accessor()
         {
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.RegisterResources");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.RegisterResources");
         }
         
         public RegisterResources_Accessor(PrivateObject a) : 

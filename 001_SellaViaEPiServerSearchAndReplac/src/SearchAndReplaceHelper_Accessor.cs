@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace
+namespace TalleNex.EPiServer.SearchAndReplace
 {
     using System;
     using System.Collections.Generic;
@@ -8,7 +8,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
     /// This class allows you to test the internal members of SearchAndReplaceHelper.
     /// It contains wrappers for all private or internal members of the class.
     /// </summary>
-    [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.SearchAndReplaceHelper")]
+    [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.SearchAndReplaceHelper")]
     public class SearchAndReplaceHelper_Accessor : global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow
     {
         
@@ -24,7 +24,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
         /// </summary>
         static SearchAndReplaceHelper_Accessor() 
         {
-            m_privateType = new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.SearchAndReplaceHelper");
+            m_privateType = new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.SearchAndReplaceHelper");
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
         {
             global::System.Type[] a = new global::System.Type[1];
             object[] b = new object[1];
-            a[0] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[0] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             b[0] = searchAndReplace;
             // The member is found at run time by its name string together with the Type array.
             // Renaming the private method or changing its parameter list still compiles here, and
@@ -108,7 +108,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
             global::System.Type[] a = new global::System.Type[3];
             object[] b = new object[3];
             a[0] = typeof(global::EPiServer.Core.PageData);
-            a[1] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[1] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             a[2] = typeof(global::System.String);
             b[0] = page;
             b[1] = searchAndReplace;
@@ -128,7 +128,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
             global::System.Type[] a = new global::System.Type[4];
             object[] b = new object[4];
             a[0] = typeof(global::EPiServer.Core.PageData);
-            a[1] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[1] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             a[2] = typeof(global::System.String);
             a[3] = typeof(bool);
             b[0] = page;
@@ -147,7 +147,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
             global::System.Type[] a = new global::System.Type[3];
             object[] b = new object[3];
             a[0] = typeof(global::EPiServer.Core.PageData);
-            a[1] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[1] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             a[2] = typeof(global::System.String);
             b[0] = pageData;
             b[1] = searchAndReplace;
@@ -164,7 +164,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
             global::System.Type[] a = new global::System.Type[3];
             object[] b = new object[3];
             a[0] = typeof(global::EPiServer.Core.PageData);
-            a[1] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[1] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             a[2] = typeof(Page);
             b[0] = pageData;
             b[1] = searchAndReplace;
@@ -186,7 +186,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
             a[0] = typeof(global::System.String);
             a[1] = typeof(global::EPiServer.Core.PageData);
             a[2] = typeof(global::EPiServer.Core.PropertyData);
-            a[3] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[3] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             a[4] = typeof(global::System.String);
             a[5] = typeof(bool);
             b[0] = message;
@@ -450,7 +450,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
         {
             global::System.Type[] a = new global::System.Type[1];
             object[] b = new object[1];
-            a[0] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[0] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             b[0] = searchAndReplace;
             global::System.Text.RegularExpressions.Regex c = ((global::System.Text.RegularExpressions.Regex)(m_privateType.InvokeStatic("GetRegularExpression", a, b)));
             return c;
@@ -464,11 +464,11 @@ namespace SellaVia.EPiServer.SearchAndReplace
         {
             global::System.Type[] a = new global::System.Type[2];
             object[] b = new object[2];
-            a[0] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[0] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             // The Type array names the real nested enum, not the accessor class. Overload lookup
             // compares against the private method's declared signature, so naming the accessor
             // type would find no match.
-            a[1] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplaceHelper.UpdateType);
+            a[1] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplaceHelper.UpdateType);
             b[0] = searchAndReplace;
             // A shadow is unwrapped to its Target before the call, because the private method
             // expects the real enum value, not the accessor object. A plain object is passed as
@@ -485,7 +485,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
         {
             global::System.Type[] a = new global::System.Type[1];
             object[] b = new object[1];
-            a[0] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[0] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             b[0] = searchAndReplace;
             m_privateType.InvokeStatic("RemoveFromCache", a, b);
         }
@@ -498,7 +498,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
         {
             global::System.Type[] a = new global::System.Type[1];
             object[] b = new object[1];
-            a[0] = typeof(global::SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[0] = typeof(global::TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             b[0] = searchAndReplace;
             global::System.String c = ((global::System.String)(m_privateType.InvokeStatic("GetCacheKey", a, b)));
             return c;
@@ -522,7 +522,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
         /// <summary>
         /// UpdateType wrapper for the private or internal type.
         /// </summary>
-        [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.SearchAndReplaceHelper+UpdateType")]
+        [global::Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.SearchAndReplaceHelper+UpdateType")]
         public class UpdateType : global::Microsoft.VisualStudio.TestTools.UnitTesting.BaseShadow
         {
             
@@ -540,7 +540,7 @@ namespace SellaVia.EPiServer.SearchAndReplace
             {
                 // The "+" separates the outer type from the nested one in the runtime type name. A
                 // dot here would not resolve the nested enum.
-                m_privateType = new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.SearchAndReplaceHelper+UpdateType");
+                m_privateType = new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.SearchAndReplaceHelper+UpdateType");
             }
 
             public UpdateType(global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject a) : 

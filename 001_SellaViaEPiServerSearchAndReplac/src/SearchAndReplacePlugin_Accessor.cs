@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace {
+namespace TalleNex.EPiServer.SearchAndReplace {
     using global::EPiServer.UI.Edit.PageCompare.Plugin;
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     using global::EPiServer;
@@ -16,7 +16,7 @@ namespace SellaVia.EPiServer.SearchAndReplace {
     ///SearchAndReplacePlugin_Accessor のアクセサー クラスです。
     ///'SearchAndReplacePlugin' をテストするためのアクセス可能なインターフェースを提供するためにテストによって使用されます。
     ///</summary>
-    [ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.SearchAndReplacePlugin")]
+    [ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.SearchAndReplacePlugin")]
     public class SearchAndReplacePlugin_Accessor : BaseShadow, ICustomPlugInLoader {
         
         /// <summary>
@@ -31,7 +31,7 @@ namespace SellaVia.EPiServer.SearchAndReplace {
             // compiles cleanly but fails the first time any member of this accessor is touched.
             // Because this runs in the static constructor, that failure surfaces as a type
             // initialisation error on every later use in the same test run.
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.SearchAndReplacePlugin");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.SearchAndReplacePlugin");
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace
+namespace TalleNex.EPiServer.SearchAndReplace
 {
 using System;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// This accessor exposes the saved find/replace job, including its private backing fields, by name
 /// through reflection.
 /// </summary>
-[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.SearchAndReplace")]
+[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.SearchAndReplace")]
 public class SearchAndReplace_Accessor : EntityBase_Accessor {
     
     protected static PrivateType m_privateType;
@@ -17,7 +17,7 @@ public class SearchAndReplace_Accessor : EntityBase_Accessor {
     static SearchAndReplace_Accessor() {
         // The assembly-qualified name ties lookup to version 1.0.0.0. A different loaded version
         // makes type resolution fail at run time.
-        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.SearchAndReplace");
+        m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.SearchAndReplace");
     }
     
     public SearchAndReplace_Accessor(PrivateObject a) : 

@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace
+namespace TalleNex.EPiServer.SearchAndReplace
 {
 using System;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -8,7 +8,7 @@ using Microsoft.VisualStudio.TestTools.UnitTesting;
 /// This accessor exposes the XmlFilePathType enum. Its members are read by name as static fields of
 /// the enum type.
 /// </summary>
-[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.XmlFilePathType")]
+[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.XmlFilePathType")]
 public class XmlFilePathType_Accessor : BaseShadow {
     
     protected static PrivateType m_privateType;
@@ -16,7 +16,7 @@ public class XmlFilePathType_Accessor : BaseShadow {
     static XmlFilePathType_Accessor() {
         // The name must match the loaded assembly's identity exactly, or PrivateType cannot find
         // the enum.
-        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.XmlFilePathType");
+        m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.XmlFilePathType");
     }
     
     public XmlFilePathType_Accessor(PrivateObject a) : 
@@ -48,16 +48,16 @@ public class XmlFilePathType_Accessor : BaseShadow {
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("FilePath")]
-    public static global::SellaVia.EPiServer.SearchAndReplace.XmlFilePathType FilePath {
+    public static global::TalleNex.EPiServer.SearchAndReplace.XmlFilePathType FilePath {
         get {
-            return ((global::SellaVia.EPiServer.SearchAndReplace.XmlFilePathType)(m_privateType.GetStaticField("FilePath")));
+            return ((global::TalleNex.EPiServer.SearchAndReplace.XmlFilePathType)(m_privateType.GetStaticField("FilePath")));
         }
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("Absolute")]
-    public static global::SellaVia.EPiServer.SearchAndReplace.XmlFilePathType Absolute {
+    public static global::TalleNex.EPiServer.SearchAndReplace.XmlFilePathType Absolute {
         get {
-            return ((global::SellaVia.EPiServer.SearchAndReplace.XmlFilePathType)(m_privateType.GetStaticField("Absolute")));
+            return ((global::TalleNex.EPiServer.SearchAndReplace.XmlFilePathType)(m_privateType.GetStaticField("Absolute")));
         }
     }
 }

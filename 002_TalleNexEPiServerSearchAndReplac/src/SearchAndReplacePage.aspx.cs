@@ -10,7 +10,7 @@ namespace TalleNex.EPiServer.SearchAndReplace
     /// <summary>
     /// SearchAndReplacePage code behild
     /// </summary>
-    public class SearchAndReplacePage : Page
+    public class SearchAndReplacePage : System.Web.UI.Page
     {
         /// <summary>
         /// One logger per page instance, used only to record failures that are otherwise swallowed.

@@ -14,11 +14,10 @@ namespace SearchAndReplaceUnitTests.Environment
 
         public void RegisterVirtualPathProvider(VirtualPathProvider virtualPathProvider)
         {
-            // Links the new provider to the current one through the private "_previous" field, so
-            // requests it does not handle fall through to the provider registered before it. The
-            // field is fetched by name, so GetField returns null if it is absent and SetValue then
-            // throws.
-            var previous = typeof(VirtualPathProvider).GetField("_previous", BindingFlags.Instance | BindingFlags.NonPublic);
+            // Links the new provider to the current one through the private "_previous" field
+            // (Mono's "prev"), so requests it does not handle fall through to the provider
+            // registered before it.
+            var previous = typeof(VirtualPathProvider).GetField("_previous", BindingFlags.Instance | BindingFlags.NonPublic) ?? typeof(VirtualPathProvider).GetField("prev", BindingFlags.Instance | BindingFlags.NonPublic);
             previous.SetValue(virtualPathProvider, VirtualPathProvider);
 
             VirtualPathProvider = virtualPathProvider;
@@ -39,7 +38,7 @@ namespace SearchAndReplaceUnitTests.Environment
         /// </summary>
         public String MapPath(string virtualPath)
         {
-            return Path.Combine(ApplicationPhysicalPath, VirtualPathUtility.ToAbsolute(virtualPath, ApplicationVirtualPath).Replace('/', '\\'));
+            return Path.Combine(ApplicationPhysicalPath, VirtualPathUtility.ToAbsolute(virtualPath, ApplicationVirtualPath).TrimStart('/').Replace('/', '\\'));
 
         }
 

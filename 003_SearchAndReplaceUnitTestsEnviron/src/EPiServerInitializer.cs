@@ -7,7 +7,6 @@ using EPiServer.DataAccess;
 using EPiServer.Configuration;
 using EPiServer.BaseLibrary;
 using EPiServer.Implementation;
-using EPiServer.BaseLibrary.Scheduling;
 using EPiServer.SpecializedProperties;
 using System.IO;
 using System.Reflection;

@@ -1,10 +1,10 @@
-namespace SellaVia.EPiServer.SearchAndReplace.Configuration
+namespace TalleNex.EPiServer.SearchAndReplace.Configuration
 {
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     using System;
     
     
-    [ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.Configuration.SearchAndReplaceConfiguration")]
+    [ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.Configuration.SearchAndReplaceConfiguration")]
     public class SearchAndReplaceConfiguration_Accessor : BaseShadow
     {
         
@@ -19,8 +19,8 @@ namespace SellaVia.EPiServer.SearchAndReplace.Configuration
             // The type is looked up by assembly-qualified name at run time, so renaming the
             // assembly, changing its version or namespace, or moving the class breaks every test
             // at first use of this shim.
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, Publ" +
-                    "icKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Configuration.SearchAndReplaceConfiguration");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, Publ" +
+                    "icKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Configuration.SearchAndReplaceConfiguration");
         }
         
         /// <summary>
@@ -191,7 +191,7 @@ namespace SellaVia.EPiServer.SearchAndReplace.Configuration
         
         /// <summary>Gets or sets the value of the field or property "XmlFilePathType".</summary>
         [ShadowingAttribute("XmlFilePathType")]
-        public SellaVia.EPiServer.SearchAndReplace.Configuration.XmlFilePathType XmlFilePathType
+        public TalleNex.EPiServer.SearchAndReplace.XmlFilePathType XmlFilePathType
         {
             [ShadowingAttribute("get_XmlFilePathType@0")]
             get
@@ -200,7 +200,7 @@ namespace SellaVia.EPiServer.SearchAndReplace.Configuration
                 object[] s = new object[0];
                 // The enum is unboxed to the shim's own XmlFilePathType, which works only because
                 // the real property returns that same enum type.
-                return ((SellaVia.EPiServer.SearchAndReplace.Configuration.XmlFilePathType)(m_privateObject.Invoke("get_XmlFilePathType", p, s)));
+                return ((TalleNex.EPiServer.SearchAndReplace.XmlFilePathType)(m_privateObject.Invoke("get_XmlFilePathType", p, s)));
             }
             [ShadowingAttribute("set_XmlFilePathType@1")]
             set
@@ -209,7 +209,7 @@ namespace SellaVia.EPiServer.SearchAndReplace.Configuration
                 object[] s = new object[1];
                 // The enum type itself is the parameter type, so the setter is matched on the
                 // enum, not on its underlying integer.
-                p[0] = typeof(SellaVia.EPiServer.SearchAndReplace.Configuration.XmlFilePathType);
+                p[0] = typeof(TalleNex.EPiServer.SearchAndReplace.XmlFilePathType);
                 s[0] = value;
                 m_privateObject.Invoke("set_XmlFilePathType", p, s);
             }

@@ -1,13 +1,13 @@
 using System;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
-namespace SellaVia.EPiServer.SearchAndReplace.Configuration {
+namespace TalleNex.EPiServer.SearchAndReplace.Configuration {
 
 /// <summary>
 /// Test-side shadow of the add-on's ConfigurationHelper. Every member reaches the hidden type
 /// through reflection, so renaming a member there breaks these calls only at run time.
 /// </summary>
-[ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.Configuration.ConfigurationHelper")]
+[ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.Configuration.ConfigurationHelper")]
 public class ConfigurationHelper_Accessor : BaseShadow {
     public ConfigurationHelper_Accessor (PrivateObject instance) : 
             base(instance) {
@@ -34,7 +34,7 @@ public class ConfigurationHelper_Accessor : BaseShadow {
         // The type is found by assembly-qualified name at run time, so this string must match the
         // add-on's assembly name, version and key token exactly. A mismatch fails when the type is
         // first touched, not at compile time.
-        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Configuration.ConfigurationHelper");
+        m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Configuration.ConfigurationHelper");
     }
     
     [ShadowingAttribute("Enabled")]
@@ -316,13 +316,13 @@ public class ConfigurationHelper_Accessor : BaseShadow {
 
 }
 
-namespace SellaVia.EPiServer.SearchAndReplace {
+namespace TalleNex.EPiServer.SearchAndReplace {
 
 /// <summary>
 /// Shadow of the add-on's LanguageHelper. All its members are static, so the class is used through
 /// its statics and not through an instance.
 /// </summary>
-[ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.LanguageHelper")]
+[ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.LanguageHelper")]
 public class LanguageHelper_Accessor : BaseShadow {
     public LanguageHelper_Accessor (PrivateObject instance) : 
             base(instance) {
@@ -341,7 +341,7 @@ public class LanguageHelper_Accessor : BaseShadow {
     protected static PrivateType m_privateType;
     
     static LanguageHelper_Accessor () {
-        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.LanguageHelper");
+        m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.LanguageHelper");
     }
     
     [ShadowingAttribute("Translate@1")]
@@ -384,7 +384,7 @@ public class LanguageHelper_Accessor : BaseShadow {
 /// Shadow of the admin page. Properties and OnLoad need a page instance wrapped with AttachShadow,
 /// while the search, publish and roll back actions are static and run without one.
 /// </summary>
-[ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.SearchAndReplacePage")]
+[ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.SearchAndReplacePage")]
 public class SearchAndReplacePage_Accessor : BaseShadow {
     public SearchAndReplacePage_Accessor (PrivateObject instance) : 
             base(instance) {
@@ -403,7 +403,7 @@ public class SearchAndReplacePage_Accessor : BaseShadow {
     protected static PrivateType m_privateType;
     
     static SearchAndReplacePage_Accessor () {
-        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.SearchAndReplacePage");
+        m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.SearchAndReplacePage");
     }
     
     [ShadowingAttribute("RequestType")]
@@ -505,7 +505,7 @@ public class SearchAndReplacePage_Accessor : BaseShadow {
 /// Shadow of the stored property record. It extends the entity-base shadow, so members shown there
 /// stay reachable on the same wrapped object.
 /// </summary>
-[ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.DynamicProperty")]
+[ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.DynamicProperty")]
 public class DynamicProperty_Accessor : EntityBase_Accessor {
     public DynamicProperty_Accessor (PrivateObject instance) : 
             base(instance) {
@@ -528,7 +528,7 @@ public class DynamicProperty_Accessor : EntityBase_Accessor {
     protected static PrivateType m_privateType;
     
     static DynamicProperty_Accessor () {
-        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.DynamicProperty");
+        m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.DynamicProperty");
     }
     
     [ShadowingAttribute("SearchAndReplaceId")]

@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace.Data
+namespace TalleNex.EPiServer.SearchAndReplace.Data
 {
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     using System;
@@ -11,14 +11,14 @@ namespace SellaVia.EPiServer.SearchAndReplace.Data
     /// Implements IDisposable so tests can use a using block. Disposal is forwarded to the hidden
     /// object; the shadow holds nothing of its own to release.
     /// </summary>
-    [Shadowing("SellaVia.EPiServer.SearchAndReplace.Data.DataAccessBase")]
+    [Shadowing("TalleNex.EPiServer.SearchAndReplace.Data.DataAccessBase")]
     public class DataAccessBase_Accessor : BaseShadow, IDisposable
     {
         protected static PrivateType m_privateType;
 
         static DataAccessBase_Accessor()
         {
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Data.DataAccessBase");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.DataAccessBase");
         }
 
         public DataAccessBase_Accessor(PrivateObject a) : 
@@ -174,7 +174,7 @@ namespace SellaVia.EPiServer.SearchAndReplace.Data
         /// Shadow of a nested delegate type. The '+' in the type name is how reflection names a
         /// type nested in DataAccessBase.
         /// </summary>
-        [Shadowing("SellaVia.EPiServer.SearchAndReplace.Data.DataAccessBase+BuildEntitiesDelegate")]
+        [Shadowing("TalleNex.EPiServer.SearchAndReplace.Data.DataAccessBase+BuildEntitiesDelegate")]
         public class BuildEntitiesDelegate : BaseShadow
         {
             
@@ -182,7 +182,7 @@ namespace SellaVia.EPiServer.SearchAndReplace.Data
             
             static BuildEntitiesDelegate()
             {
-                m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Data.DataAccessBase+BuildEntitiesDelegate");
+                m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.DataAccessBase+BuildEntitiesDelegate");
             }
             
             public BuildEntitiesDelegate(PrivateObject a) : 

@@ -1,16 +1,16 @@
-namespace SellaVia.EPiServer.SearchAndReplace.Data
+namespace TalleNex.EPiServer.SearchAndReplace.Data
 {
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     
 
-    [Shadowing("SellaVia.EPiServer.SearchAndReplace.Data.DataHelperFactory")]
+    [Shadowing("TalleNex.EPiServer.SearchAndReplace.Data.DataHelperFactory")]
     public class DataHelperFactory_Accessor : BaseShadow
     {
         protected static PrivateType m_privateType;
 
         static DataHelperFactory_Accessor()
         {
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Data.DataHelperFactory");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.DataHelperFactory");
         }
 
         public DataHelperFactory_Accessor(PrivateObject a) : 
@@ -36,10 +36,10 @@ namespace SellaVia.EPiServer.SearchAndReplace.Data
         /// IDataHelper_Impl.AttachShadow when a test needs reflection access to it.
         /// </summary>
         [Shadowing("CreateDataHelper@0")]
-        static public SellaVia.EPiServer.SearchAndReplace.Data.IDataHelper CreateDataHelper() {
+        static public TalleNex.EPiServer.SearchAndReplace.Data.IDataHelper CreateDataHelper() {
             System.Type[] a = new System.Type[0];
             object[] b = new object[0];
-            return ((SellaVia.EPiServer.SearchAndReplace.Data.IDataHelper)(m_privateType.InvokeStatic("CreateDataHelper", a, b)));
+            return ((TalleNex.EPiServer.SearchAndReplace.Data.IDataHelper)(m_privateType.InvokeStatic("CreateDataHelper", a, b)));
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace.Data
+namespace TalleNex.EPiServer.SearchAndReplace.Data
 {
     using Microsoft.VisualStudio.TestTools.UnitTesting;
     using System;
@@ -14,7 +14,7 @@ namespace SellaVia.EPiServer.SearchAndReplace.Data
 
         static IDataHelper_Impl()
         {
-            m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Data.IDataHelper");
+            m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.IDataHelper");
         }
 
         public IDataHelper_Impl(PrivateObject a) : 
@@ -40,37 +40,37 @@ namespace SellaVia.EPiServer.SearchAndReplace.Data
         /// data access.
         /// </summary>
         [Shadowing("GetAll@0")]
-        public virtual List<SellaVia.EPiServer.SearchAndReplace.SearchAndReplace> GetAll() {
+        public virtual List<TalleNex.EPiServer.SearchAndReplace.SearchAndReplace> GetAll() {
             System.Type[] a = new System.Type[0];
             object[] b = new object[0];
-            return ((List<SellaVia.EPiServer.SearchAndReplace.SearchAndReplace>)(m_privateObject.Invoke("GetAll", a, b)));
+            return ((List<TalleNex.EPiServer.SearchAndReplace.SearchAndReplace>)(m_privateObject.Invoke("GetAll", a, b)));
         }
 
         [Shadowing("GetById@1")]
-        public virtual SellaVia.EPiServer.SearchAndReplace.SearchAndReplace GetById(Guid id) {
+        public virtual TalleNex.EPiServer.SearchAndReplace.SearchAndReplace GetById(Guid id) {
             System.Type[] a = new System.Type[1];
             object[] b = new object[1];
             a[0] = typeof(Guid);
             b[0] = id;
             // A null result from the hidden GetById passes through this reference cast as null, so
             // callers must handle a missing entry themselves.
-            return ((SellaVia.EPiServer.SearchAndReplace.SearchAndReplace)(m_privateObject.Invoke("GetById", a, b)));
+            return ((TalleNex.EPiServer.SearchAndReplace.SearchAndReplace)(m_privateObject.Invoke("GetById", a, b)));
         }
 
         [Shadowing("Update@1")]
-        public virtual void Update(SellaVia.EPiServer.SearchAndReplace.SearchAndReplace searchAndReplace) {
+        public virtual void Update(TalleNex.EPiServer.SearchAndReplace.SearchAndReplace searchAndReplace) {
             System.Type[] a = new System.Type[1];
             object[] b = new object[1];
-            a[0] = typeof(SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[0] = typeof(TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             b[0] = searchAndReplace;
             m_privateObject.Invoke("Update", a, b);
         }
 
         [Shadowing("Delete@1")]
-        public virtual void Delete(SellaVia.EPiServer.SearchAndReplace.SearchAndReplace searchAndReplace) {
+        public virtual void Delete(TalleNex.EPiServer.SearchAndReplace.SearchAndReplace searchAndReplace) {
             System.Type[] a = new System.Type[1];
             object[] b = new object[1];
-            a[0] = typeof(SellaVia.EPiServer.SearchAndReplace.SearchAndReplace);
+            a[0] = typeof(TalleNex.EPiServer.SearchAndReplace.SearchAndReplace);
             b[0] = searchAndReplace;
             m_privateObject.Invoke("Delete", a, b);
         }

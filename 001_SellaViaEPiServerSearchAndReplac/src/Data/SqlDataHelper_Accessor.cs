@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace.Data
+namespace TalleNex.EPiServer.SearchAndReplace.Data
 {
 using System;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -11,7 +11,7 @@ using System.Data.Common;
 /// This class reaches the private members of SqlDataHelper by name through reflection. A rename or
 /// signature change there compiles cleanly here and fails only when a test runs.
 /// </summary>
-[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.Data.SqlDataHelper")]
+[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.Data.SqlDataHelper")]
 public class SqlDataHelper_Accessor : DataAccessBase_Accessor, IDataHelper_Accessor {
     
     /// <summary>
@@ -21,7 +21,7 @@ public class SqlDataHelper_Accessor : DataAccessBase_Accessor, IDataHelper_Acces
     protected static PrivateType m_privateType;
     
     static SqlDataHelper_Accessor() {
-        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Data.SqlDataHelper");
+        m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.SqlDataHelper");
     }
     
     public SqlDataHelper_Accessor(PrivateObject a) : 

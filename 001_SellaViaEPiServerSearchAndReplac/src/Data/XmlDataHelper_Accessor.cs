@@ -1,4 +1,4 @@
-namespace SellaVia.EPiServer.SearchAndReplace.Data
+namespace TalleNex.EPiServer.SearchAndReplace.Data
 {
 using System;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// This accessor exposes XmlDataHelper, which stores jobs in a file and keeps a cached list,
 /// through reflection by member name.
 /// </summary>
-[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("SellaVia.EPiServer.SearchAndReplace.Data.XmlDataHelper")]
+[Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("TalleNex.EPiServer.SearchAndReplace.Data.XmlDataHelper")]
 public class XmlDataHelper_Accessor : BaseShadow, IDataHelper_Accessor {
     
     protected static PrivateType m_privateType;
@@ -17,7 +17,7 @@ public class XmlDataHelper_Accessor : BaseShadow, IDataHelper_Accessor {
     static XmlDataHelper_Accessor() {
         // The type is resolved by its full assembly identity. A version or name change breaks
         // every test using this accessor.
-        m_privateType = new PrivateType("SellaVia.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "SellaVia.EPiServer.SearchAndReplace.Data.XmlDataHelper");
+        m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.XmlDataHelper");
     }
     
     public XmlDataHelper_Accessor(PrivateObject a) : 
