@@ -98,7 +98,6 @@ namespace TalleNex.EPiServer.SearchAndReplace
         protected Literal NoPagesFoundLiteral;
         protected PlaceHolder DeleteButtonPlaceHolder;
         protected PageComparePlugin epidiffcontrol;
-        protected Button BackButton;
 
         #endregion
 
@@ -309,12 +308,11 @@ namespace TalleNex.EPiServer.SearchAndReplace
             PreGoButton.Text = Translate("/searchAndReplacePlugin/go");
             GoButton.Text = Translate("/searchAndReplacePlugin/yes");
             CancelButton.Text = Translate("/searchAndReplacePlugin/cancel");
-            CancelButton2.Text = Translate("/searchAndReplacePlugin/no");
+            CancelButton2.Text = Translate("/searchAndReplacePlugin/back");
             ApproveButton.Text = Translate("/searchAndReplacePlugin/approve");
             RollbackButton.Text = Translate("/searchAndReplacePlugin/rollback");
             DeleteButton.Text = Translate("/searchAndReplacePlugin/delete");
             ShowVersionList.Text = Translate("/searchAndReplacePlugin/back");
-            BackButton.Text = Translate("/searchAndReplacePlugin/back");
             NoPagesFoundLiteral.Text = Translate("/searchAndReplacePlugin/noPagesFound");
             NoDynamicPropertiesFoundLiteral.Text = Translate("/searchAndReplacePlugin/noDynamicPropertiesFound");
             StartPageRequiredFieldValidator.ErrorMessage = Translate("/searchAndReplacePlugin/startPageRequired");

@@ -1,4 +1,7 @@
+using System.Configuration;
 using System.IO;
+using System.Reflection;
+using System.Web;
 using EPiServer.Web.Hosting;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using SearchAndReplaceUnitTests.Environment;
@@ -12,6 +15,15 @@ namespace SearchAndReplaceUnitTests
         [AssemblyInitialize]
         public static void AssemblyInitialize(TestContext context)
         {
+            // Mono's System.Web puts its web configuration system in place when HttpRuntime first
+            // loads; outside a web host that reads none of this assembly's configuration, so the
+            // client configuration system is put back.
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            ConfigurationManager.GetSection("appSettings");
+            object clientConfigSystem = configSystem.GetValue(null);
+            Assert.IsNotNull(HttpRuntime.Cache);
+            configSystem.SetValue(null, clientConfigSystem);
+
             EPiServerInitializer.Initialize(context);
         }
 

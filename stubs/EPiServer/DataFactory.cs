@@ -32,7 +32,7 @@ namespace EPiServer
         {
             return new PageData
                        {
-                           ParentLink = parentLink,
+                           ParentLink = new PageReference(parentLink.ID),
                            PageTypeName = pageTypeName,
                            LanguageBranch = languageSelector.LanguageBranch,
                            MasterLanguageBranch = languageSelector.LanguageBranch

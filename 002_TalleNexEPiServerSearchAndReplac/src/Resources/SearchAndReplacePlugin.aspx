@@ -114,7 +114,6 @@
             <p class="sarMessage">
                 <%= Translate("/searchAndReplacePlugin/areYouSure") %>
                 <asp:Button ID="GoButton" runat="server" OnClick="GoButton_Click" />
-                <asp:Button ID="CancelButton2" runat="server" CausesValidation="false" />
             </p>
         </asp:PlaceHolder>
     </asp:Panel>
@@ -193,7 +192,7 @@
             <asp:PlaceHolder ID="ApproveButtonPlaceHolder" runat="server"><asp:Button ID="ApproveButton" runat="server" CausesValidation="false" OnClick="ApproveButton_Click" /></asp:PlaceHolder>
             <asp:PlaceHolder ID="RollbackButtonPlaceHolder" runat="server"><asp:Button ID="RollbackButton" runat="server" CausesValidation="false" OnClick="RollbackButton_Click" /></asp:PlaceHolder>
             <asp:PlaceHolder ID="DeleteButtonPlaceHolder" runat="server"><asp:Button ID="DeleteButton" runat="server" CausesValidation="false" OnClick="DeleteButton_Click" /></asp:PlaceHolder>
-            <asp:Button ID="BackButton" runat="server" CausesValidation="false" OnClick="BackButton_Click" />
+            <asp:Button ID="CancelButton2" runat="server" CausesValidation="false" OnClick="BackButton_Click" />
         </p>
     </asp:Panel>
 
