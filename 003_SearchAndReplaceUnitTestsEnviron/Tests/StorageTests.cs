@@ -5,7 +5,6 @@ using EPiServer;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using MySqlConnector;
 using TalleNex.EPiServer.SearchAndReplace;
-using TalleNex.EPiServer.SearchAndReplace.Configuration;
 using TalleNex.EPiServer.SearchAndReplace.Data;
 
 namespace SearchAndReplaceUnitTests
@@ -105,21 +104,11 @@ namespace SearchAndReplaceUnitTests
         /// </summary>
         private static void CreateDatabaseObjects()
         {
-            SearchAndReplaceConfiguration_Accessor configuration = ConfigurationHelper_Accessor._config;
-
-            try
-            {
-                ConfigurationHelper_Accessor._config = new SearchAndReplaceConfiguration_Accessor(new PrivateObject(new SearchAndReplaceConfiguration
-                                                                                                                      {
-                                                                                                                          DataHelperFullTypeName = SqlDataHelperName,
-                                                                                                                          CreateTablesAndStoredProcedures = true
-                                                                                                                      }));
-                RegisterResources_Accessor.CreateDependentTables();
-            }
-            finally
-            {
-                ConfigurationHelper_Accessor._config = configuration;
-            }
+            TestSite.WithConfiguration(configuration =>
+                                           {
+                                               configuration.DataHelperFullTypeName = SqlDataHelperName;
+                                               configuration.CreateTablesAndStoredProcedures = true;
+                                           }, RegisterResources_Accessor.CreateDependentTables);
         }
 
         private static void EmptyDatabase()

@@ -10,6 +10,7 @@ using EPiServer.DataAccess;
 using EPiServer.Security;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using TalleNex.EPiServer.SearchAndReplace;
+using TalleNex.EPiServer.SearchAndReplace.Configuration;
 using TalleNex.EPiServer.SearchAndReplace.Data;
 
 namespace SearchAndReplaceUnitTests
@@ -110,6 +111,28 @@ namespace SearchAndReplaceUnitTests
             }
 
             return value;
+        }
+
+        /// <summary>
+        /// Runs the action with the configuration changed as given, reading the same XML file.
+        /// </summary>
+        public static void WithConfiguration(Action<SearchAndReplaceConfiguration> change, Action action)
+        {
+            SearchAndReplaceConfiguration_Accessor configured = ConfigurationHelper_Accessor._config;
+            var configuration = new SearchAndReplaceConfiguration { XmlFilePath = configured.XmlFilePath };
+
+            change(configuration);
+
+            try
+            {
+                ConfigurationHelper_Accessor._config = new SearchAndReplaceConfiguration_Accessor(new PrivateObject(configuration));
+
+                action();
+            }
+            finally
+            {
+                ConfigurationHelper_Accessor._config = configured;
+            }
         }
 
         /// <summary>
