@@ -176,9 +176,12 @@ namespace EPiServer.Web.Hosting
                 get { return HostingEnvironment.VirtualPathProvider; }
             }
 
+            /// <summary>
+            /// Maps on any thread, also outside a request.
+            /// </summary>
             public string MapPath(string virtualPath)
             {
-                return HostingEnvironment.MapPath(virtualPath);
+                return Path.Combine(HostingEnvironment.ApplicationPhysicalPath, VirtualPathUtility.ToAppRelative(virtualPath).TrimStart('~', '/'));
             }
         }
     }

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" LinePragmas="false" Inherits="TalleNex.EPiServer.SearchAndReplace.SearchAndReplacePlugin, TalleNex.EPiServer.SearchAndReplace" %>
+<%@ Page Language="C#" AutoEventWireup="false" LinePragmas="false" ValidateRequest="false" Inherits="TalleNex.EPiServer.SearchAndReplace.SearchAndReplacePlugin, TalleNex.EPiServer.SearchAndReplace" %>
 <%@ Register TagPrefix="EPiServer" Namespace="EPiServer.Web.WebControls" Assembly="EPiServer" %>
 <%@ Register TagPrefix="EPiServerUI" Namespace="EPiServer.UI.WebControls" Assembly="EPiServer" %>
 <%@ Register TagPrefix="EPiServerCompare" Namespace="EPiServer.UI.Edit.PageCompare.Plugin" Assembly="EPiServer" %>
@@ -83,13 +83,13 @@
             <tr>
                 <td><%= Translate("/searchAndReplacePlugin/find") %></td>
                 <td>
-                    <asp:TextBox ID="FindTextBox" runat="server" TextMode="MultiLine" Rows="3" Columns="60" />
+                    <asp:TextBox ID="FindTextBox" runat="server" Columns="60" />
                     <asp:RequiredFieldValidator ID="FindRequiredFieldValidator" runat="server" ControlToValidate="FindTextBox" EnableClientScript="false" Text="*" />
                 </td>
             </tr>
             <tr>
                 <td><%= Translate("/searchAndReplacePlugin/replace") %></td>
-                <td><asp:TextBox ID="ReplaceTextBox" runat="server" TextMode="MultiLine" Rows="3" Columns="60" /></td>
+                <td><asp:TextBox ID="ReplaceTextBox" runat="server" Columns="60" /></td>
             </tr>
             <tr>
                 <td><%= Translate("/searchAndReplacePlugin/matchCase") %></td>
