@@ -97,7 +97,7 @@ namespace SearchAndReplaceUnitTests
         {
             PageData start = TestSite.CreatePage(null, "Start",
                                                  TestSite.LongString("MainBody", "<p title=\"Cat\">A cat and a <b>cat</b></p><catalog>x</catalog>"),
-                                                 TestSite.LongString("Intro", "<p>Old world</p>"),
+                                                 TestSite.LongString("Intro", "<p>Old world"),
                                                  TestSite.LongString("Tagged", "<p>a <b>bold</b> word</p>"));
 
             TestSite.Run(TestSite.NewSearchAndReplace(start, "cat", "dog"));

@@ -37,16 +37,6 @@ namespace EPiServer.Core
 
         public int WorkID { get; private set; }
 
-        /// <summary>
-        /// Reads "id" or "id_workId".
-        /// </summary>
-        public static PageReference Parse(string value)
-        {
-            string[] parts = value.Split('_');
-
-            return new PageReference(int.Parse(parts[0]), parts.Length > 1 ? int.Parse(parts[1]) : 0);
-        }
-
         public static bool IsNullOrEmpty(PageReference pageLink)
         {
             return pageLink == null || pageLink.ID == 0;
@@ -186,13 +176,6 @@ namespace EPiServer.Core
 
     public class PageDataCollection : List<PageData>
     {
-        public PageDataCollection()
-        {
-        }
-
-        public PageDataCollection(IEnumerable<PageData> pages) : base(pages)
-        {
-        }
     }
 
     /// <summary>

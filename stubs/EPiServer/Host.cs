@@ -61,11 +61,6 @@ namespace EPiServer.Configuration
         {
             return _all ?? Instance;
         }
-
-        public override bool IsReadOnly()
-        {
-            return false;
-        }
     }
 }
 

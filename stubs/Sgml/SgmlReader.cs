@@ -1,6 +1,6 @@
 // Stand-in for SgmlReader, which no registry serves: an XmlReader over HTML. The parsing is
-// HtmlAgilityPack's (which closes unclosed tags); this reader writes its tree out as XML, with the
-// HTML entities resolved and no declaration, and reads that.
+// HtmlAgilityPack's (which closes unclosed tags); this reader writes its tree out as XML, names in
+// their case as written, the HTML entities resolved and no declaration, and reads that.
 using System.IO;
 using System.Xml;
 using HtmlAgilityPack;
@@ -9,9 +9,7 @@ namespace Sgml
 {
     public enum CaseFolding
     {
-        None,
-        ToUpper,
-        ToLower
+        None
     }
 
     public class SgmlReader : XmlReader
@@ -55,11 +53,11 @@ namespace Sgml
             switch (node.NodeType)
             {
                 case HtmlNodeType.Element:
-                    writer.WriteStartElement(Fold(node.OriginalName));
+                    writer.WriteStartElement(node.OriginalName);
 
                     foreach (HtmlAttribute attribute in node.Attributes)
                     {
-                        writer.WriteAttributeString(Fold(attribute.OriginalName), HtmlEntity.DeEntitize(attribute.Value));
+                        writer.WriteAttributeString(attribute.OriginalName, HtmlEntity.DeEntitize(attribute.Value));
                     }
 
                     foreach (HtmlNode child in node.ChildNodes) Write(child, writer);
@@ -74,11 +72,6 @@ namespace Sgml
                     if (comment.StartsWith("<!--") && comment.EndsWith("-->")) writer.WriteComment(comment.Substring(4, comment.Length - 7));
                     break;
             }
-        }
-
-        private string Fold(string name)
-        {
-            return CaseFolding == CaseFolding.ToUpper ? name.ToUpperInvariant() : CaseFolding == CaseFolding.ToLower ? name.ToLowerInvariant() : name;
         }
 
         #region XmlReader members, read from the XML
