@@ -54,15 +54,6 @@ namespace TalleNex.EPiServer.SearchAndReplace
         }
 
         /// <summary>
-        /// Gets a value that indicates whether a directory exists in the virtual file system.
-        /// </summary>
-        public override bool DirectoryExists(string virtualDir)
-        {
-            return virtualDir.TrimEnd('/').Equals(_virtualFolder.TrimEnd('/'), StringComparison.OrdinalIgnoreCase) ||
-                   (Previous != null && Previous.DirectoryExists(virtualDir));
-        }
-
-        /// <summary>
         /// Embedded files never change, so they have no cache dependency.
         /// </summary>
         public override CacheDependency GetCacheDependency(string virtualPath, IEnumerable virtualPathDependencies, DateTime utcStart)
