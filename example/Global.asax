@@ -40,6 +40,12 @@
         CreatePage(start.PageLink, "About", "About the site", "<p>Who writes the news.</p>", null);
     }
 
+    void Application_BeginRequest(object sender, EventArgs e)
+    {
+        // Mono's FastCGI host names no charset, so browsers would post forms in their own default.
+        Response.Charset = "utf-8";
+    }
+
     void Application_AuthenticateRequest(object sender, EventArgs e)
     {
         Context.User = new GenericPrincipal(new GenericIdentity(WebConfigurationManager.AppSettings["exampleUser"]),

@@ -107,7 +107,15 @@ namespace TalleNex.EPiServer.SearchAndReplace
 
             if (!ConfigurationHelper.ExcludedPageTypeNames.Contains(page.PageTypeName))
             {
-                FindAndReplace(page, searchAndReplace, languageBranch);
+                try
+                {
+                    FindAndReplace(page, searchAndReplace, languageBranch);
+                }
+                catch (Exception exception)
+                {
+                    // A failure on one page is logged and the remaining pages are still processed.
+                    Logger.Error("An exception occured in the SearchAndReplaceHelper :: FindAndReplaceRecursive", exception);
+                }
             }
 
             // With StartPageOnly set, only the top page is processed and its children are never
@@ -454,9 +462,9 @@ namespace TalleNex.EPiServer.SearchAndReplace
                         foreach (XmlNode textEntry in textEntries)
                         {
                             // Text nodes hold decoded characters while the find text is compared
-                            // in encoded form. Encoding here keeps matches in the same form as
+                            // in encoded form. Escaping here keeps matches in the same form as
                             // they appear in stored markup, for example "&amp;".
-                            string s = HttpUtility.HtmlEncode(textEntry.InnerText);
+                            string s = textEntry.InnerText.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
 
                             string newValue = FindAndReplace(s, searchAndReplace, ref elementUpdated);
 
@@ -539,7 +547,7 @@ namespace TalleNex.EPiServer.SearchAndReplace
                 return value;
             }
 
-            return HttpUtility.HtmlDecode(outerXml);
+            return outerXml;
         }
 
         private static bool HandleDynamicContent(XmlNode dynamicContentNode, SearchAndReplace searchAndReplace)

@@ -43,6 +43,19 @@ namespace SearchAndReplaceUnitTests
         }
 
         [TestMethod]
+        public void APageThatFailsIsLoggedAndTheRunGoesOn()
+        {
+            PageData start = TestSite.CreatePage(null, "Start", TestSite.LongString("MainBody", "<p>Hello</p><span class=\"dynamiccontent\">[Quote]</span>"));
+            PageData child = TestSite.CreatePage(start.PageLink, "Child", TestSite.String("Heading", "Hello child"));
+
+            SearchAndReplace stored = TestSite.Run(TestSite.NewSearchAndReplace(start, "Hello", "Goodbye"));
+
+            Assert.AreEqual(child.PageLink.ID, stored.Pages.Single().PageId);
+            Assert.AreEqual("Goodbye child", TestSite.Newest(child.PageLink)["Heading"]);
+            Assert.IsNull(GetProgress(stored));
+        }
+
+        [TestMethod]
         public void StartPageOnlyLeavesTheChildrenAlone()
         {
             PageData start = TestSite.CreatePage(null, "Start", TestSite.String("Heading", "Hello"));
@@ -98,7 +111,8 @@ namespace SearchAndReplaceUnitTests
             PageData start = TestSite.CreatePage(null, "Start",
                                                  TestSite.LongString("MainBody", "<p title=\"Cat\">A cat and a <b>cat</b></p><catalog>x</catalog>"),
                                                  TestSite.LongString("Intro", "<p>Old world"),
-                                                 TestSite.LongString("Tagged", "<p>a <b>bold</b> word</p>"));
+                                                 TestSite.LongString("Tagged", "<p>a <b>bold</b> word</p>"),
+                                                 TestSite.LongString("Escaped", "<p title=\"a &quot;cat&quot;\">1 &lt; 2 cat</p>"));
 
             TestSite.Run(TestSite.NewSearchAndReplace(start, "cat", "dog"));
             TestSite.Run(TestSite.NewSearchAndReplace(start, "world", "<em>earth</em>"));
@@ -108,6 +122,7 @@ namespace SearchAndReplaceUnitTests
             Assert.AreEqual("<p title=\"dog\">A dog and a <b>dog</b></p><catalog>x</catalog>", newest["MainBody"]);
             Assert.AreEqual("<p>Old <em>earth</em></p>", newest["Intro"]);
             Assert.AreEqual("<p>a <i>bold</i> word</p>", newest["Tagged"]);
+            Assert.AreEqual("<p title=\"a &quot;dog&quot;\">1 &lt; 2 dog</p>", newest["Escaped"], "escaped characters stay escaped");
         }
 
         [TestMethod]
