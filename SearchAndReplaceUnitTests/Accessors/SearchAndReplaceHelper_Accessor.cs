@@ -606,9 +606,9 @@ namespace TalleNex.EPiServer.SearchAndReplace
                     // Each read fetches the member again and wraps it in a new shadow. Two reads
                     // of None therefore return different shadow objects, and tests should compare
                     // value__ or Target rather than the shadow references.
-                    object value = ((object)(m_privateType.GetStaticField("None")));
+                    object value = m_privateType.GetStaticField("None");
                     // A null field value is returned as null instead of being wrapped in a shadow.
-                    return ((SearchAndReplaceHelper_Accessor.UpdateType)(value == null ? null : SearchAndReplaceHelper_Accessor.UpdateType.AttachShadow(value)));
+                    return value == null ? null : SearchAndReplaceHelper_Accessor.UpdateType.AttachShadow(value);
                 }
             }
 
@@ -620,10 +620,10 @@ namespace TalleNex.EPiServer.SearchAndReplace
             {
                 get 
                 {
-                    object value = ((object)(m_privateType.GetStaticField("PageSearch")));
+                    object value = m_privateType.GetStaticField("PageSearch");
                     // Same pattern as None: a new shadow around the fetched value on every read,
                     // with null passed through unwrapped.
-                    return ((SearchAndReplaceHelper_Accessor.UpdateType)(value == null ? null : SearchAndReplaceHelper_Accessor.UpdateType.AttachShadow(value)));
+                    return value == null ? null : SearchAndReplaceHelper_Accessor.UpdateType.AttachShadow(value);
                 }
             }
 
@@ -635,8 +635,8 @@ namespace TalleNex.EPiServer.SearchAndReplace
             {
                 get 
                 {
-                    object value = ((object)(m_privateType.GetStaticField("PageUpdate")));
-                    return ((SearchAndReplaceHelper_Accessor.UpdateType)(value == null ? null : SearchAndReplaceHelper_Accessor.UpdateType.AttachShadow(value)));
+                    object value = m_privateType.GetStaticField("PageUpdate");
+                    return value == null ? null : SearchAndReplaceHelper_Accessor.UpdateType.AttachShadow(value);
                 }
             }
 
@@ -648,8 +648,8 @@ namespace TalleNex.EPiServer.SearchAndReplace
             {
                 get 
                 {
-                    object value = ((object)(m_privateType.GetStaticField("DynamicPropertyUpdate")));
-                    return ((SearchAndReplaceHelper_Accessor.UpdateType)(value == null ? null : SearchAndReplaceHelper_Accessor.UpdateType.AttachShadow(value)));
+                    object value = m_privateType.GetStaticField("DynamicPropertyUpdate");
+                    return value == null ? null : SearchAndReplaceHelper_Accessor.UpdateType.AttachShadow(value);
                 }
             }
         }

@@ -249,8 +249,8 @@ public class ConfigurationHelper_Accessor : BaseShadow {
             catch (InvalidCastException) {
                 Type type = typeof(System.Collections.ObjectModel.ReadOnlyCollection<string>);
                 if ((type.IsSubclassOf(typeof(BaseShadow)) == true)) {
-                    System.Reflection.MethodInfo printMethod = type.GetMethod("AttachShadow");
-                    Object result = printMethod.Invoke(null, new object[] {
+                    System.Reflection.MethodInfo attachShadowMethod = type.GetMethod("AttachShadow");
+                    Object result = attachShadowMethod.Invoke(null, new object[] {
                                 objectValue});
                     return ((System.Collections.ObjectModel.ReadOnlyCollection<string>)(result));
                 }
@@ -263,7 +263,7 @@ public class ConfigurationHelper_Accessor : BaseShadow {
         set {
             // Writes the field directly and skips any checks the add-on's own code applies, so
             // tests can give it lists it would never build itself, including null.
-            m_privateType.SetStaticField("_excludedPageTypesNames", ((Object)(value)));
+            m_privateType.SetStaticField("_excludedPageTypesNames", value);
         }
     }
     
@@ -277,8 +277,8 @@ public class ConfigurationHelper_Accessor : BaseShadow {
             catch (InvalidCastException) {
                 Type type = typeof(System.Collections.ObjectModel.ReadOnlyCollection<string>);
                 if ((type.IsSubclassOf(typeof(BaseShadow)) == true)) {
-                    System.Reflection.MethodInfo printMethod = type.GetMethod("AttachShadow");
-                    Object result = printMethod.Invoke(null, new object[] {
+                    System.Reflection.MethodInfo attachShadowMethod = type.GetMethod("AttachShadow");
+                    Object result = attachShadowMethod.Invoke(null, new object[] {
                                 objectValue});
                     return ((System.Collections.ObjectModel.ReadOnlyCollection<string>)(result));
                 }
@@ -286,7 +286,7 @@ public class ConfigurationHelper_Accessor : BaseShadow {
             }
         }
         set {
-            m_privateType.SetStaticField("_excludedPropertyNames", ((Object)(value)));
+            m_privateType.SetStaticField("_excludedPropertyNames", value);
         }
     }
     
@@ -300,8 +300,8 @@ public class ConfigurationHelper_Accessor : BaseShadow {
             catch (InvalidCastException) {
                 Type type = typeof(System.Collections.ObjectModel.ReadOnlyCollection<string>);
                 if ((type.IsSubclassOf(typeof(BaseShadow)) == true)) {
-                    System.Reflection.MethodInfo printMethod = type.GetMethod("AttachShadow");
-                    Object result = printMethod.Invoke(null, new object[] {
+                    System.Reflection.MethodInfo attachShadowMethod = type.GetMethod("AttachShadow");
+                    Object result = attachShadowMethod.Invoke(null, new object[] {
                                 objectValue});
                     return ((System.Collections.ObjectModel.ReadOnlyCollection<string>)(result));
                 }
@@ -309,7 +309,7 @@ public class ConfigurationHelper_Accessor : BaseShadow {
             }
         }
         set {
-            m_privateType.SetStaticField("_allowedRoles", ((Object)(value)));
+            m_privateType.SetStaticField("_allowedRoles", value);
         }
     }
 }
@@ -375,7 +375,7 @@ public class LanguageHelper_Accessor : BaseShadow {
         set {
             // Swapping this document changes the source for every later Translate call in the
             // process. Tests that set it should restore it.
-            m_privateType.SetStaticField("_document", ((Object)(value)));
+            m_privateType.SetStaticField("_document", value);
         }
     }
 }
@@ -639,7 +639,7 @@ public class DynamicProperty_Accessor : EntityBase_Accessor {
         set {
             // Writes the backing field directly, bypassing the property setter. This lets tests
             // build records in states the setter would refuse.
-            m_privateObject.SetField("_searchAndReplaceId", ((Object)(value)));
+            m_privateObject.SetField("_searchAndReplaceId", value);
         }
     }
     
@@ -651,7 +651,7 @@ public class DynamicProperty_Accessor : EntityBase_Accessor {
             return ((int)(objectValue));
         }
         set {
-            m_privateObject.SetField("_pageId", ((Object)(value)));
+            m_privateObject.SetField("_pageId", value);
         }
     }
     
@@ -662,7 +662,7 @@ public class DynamicProperty_Accessor : EntityBase_Accessor {
             return ((int)(objectValue));
         }
         set {
-            m_privateObject.SetField("_workId", ((Object)(value)));
+            m_privateObject.SetField("_workId", value);
         }
     }
     
@@ -674,7 +674,7 @@ public class DynamicProperty_Accessor : EntityBase_Accessor {
             return ((string)(objectValue));
         }
         set {
-            m_privateObject.SetField("_propertyName", ((Object)(value)));
+            m_privateObject.SetField("_propertyName", value);
         }
     }
     
@@ -687,7 +687,7 @@ public class DynamicProperty_Accessor : EntityBase_Accessor {
         set {
             // Writes straight to the backing field, so the sort order can be set to any int,
             // including negative values.
-            m_privateObject.SetField("_sortIndex", ((Object)(value)));
+            m_privateObject.SetField("_sortIndex", value);
         }
     }
 }
