@@ -20,8 +20,8 @@ namespace TalleNex.EPiServer.SearchAndReplace
             m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.EntityBase");
         }
 
-        public EntityBase_Accessor(PrivateObject a) : 
-                base(a)
+        public EntityBase_Accessor(PrivateObject instance) : 
+                base(instance)
         {
         }
 
@@ -33,9 +33,9 @@ namespace TalleNex.EPiServer.SearchAndReplace
             }
         }
 
-        public static EntityBase_Accessor AttachShadow(object a)
+        public static EntityBase_Accessor AttachShadow(object instance)
         {
-            return new EntityBase_Accessor(new PrivateObject(a, m_privateType));
+            return new EntityBase_Accessor(new PrivateObject(instance, m_privateType));
         }
 
         [Shadowing("Id")]

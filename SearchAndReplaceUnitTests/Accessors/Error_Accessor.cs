@@ -30,8 +30,8 @@ namespace TalleNex.EPiServer.SearchAndReplace
         /// The wrapped object is handed to the base shim, which holds it and exposes it as
         /// m_privateObject here.
         /// </summary>
-        public Error_Accessor(PrivateObject a) : 
-                base(a)
+        public Error_Accessor(PrivateObject instance) : 
+                base(instance)
         {
         }
         
@@ -47,9 +47,9 @@ namespace TalleNex.EPiServer.SearchAndReplace
         /// Hides the base AttachShadow so the result is typed as this shim and bound to the Error
         /// type rather than the base type.
         /// </summary>
-        public new static Error_Accessor AttachShadow(object a)
+        public new static Error_Accessor AttachShadow(object instance)
         {
-            return new Error_Accessor(new PrivateObject(a, m_privateType));
+            return new Error_Accessor(new PrivateObject(instance, m_privateType));
         }
         
         /// <summary>Gets or sets the value of the field or property "SearchAndReplaceId".</summary>

@@ -22,8 +22,8 @@ namespace TalleNex.EPiServer.SearchAndReplace
             m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Page");
         }
 
-        public Page_Accessor(PrivateObject a) : 
-                base(a)
+        public Page_Accessor(PrivateObject instance) : 
+                base(instance)
         {
         }
 
@@ -35,11 +35,11 @@ namespace TalleNex.EPiServer.SearchAndReplace
             }
         }
 
-        public static Page_Accessor AttachShadow(object a)
+        public static Page_Accessor AttachShadow(object instance)
         {
             // The PrivateObject is built with the Page type, so member lookups resolve against
             // Page rather than whatever the argument's runtime type reports.
-            return new Page_Accessor(new PrivateObject(a, m_privateType));
+            return new Page_Accessor(new PrivateObject(instance, m_privateType));
         }
 
         [Shadowing("SearchAndReplaceId")]

@@ -16,8 +16,8 @@ namespace TalleNex.EPiServer.SearchAndReplace
             m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.RegisterResources");
         }
         
-        public RegisterResources_Accessor(PrivateObject a) : 
-                base(a)
+        public RegisterResources_Accessor(PrivateObject instance) : 
+                base(instance)
         {
         }
         
@@ -29,9 +29,9 @@ namespace TalleNex.EPiServer.SearchAndReplace
             }
         }
         
-        public static RegisterResources_Accessor AttachShadow(object a)
+        public static RegisterResources_Accessor AttachShadow(object instance)
         {
-            return new RegisterResources_Accessor(new PrivateObject(a, m_privateType));
+            return new RegisterResources_Accessor(new PrivateObject(instance, m_privateType));
         }
         
         [Shadowing("Start@0")]

@@ -31,8 +31,8 @@ namespace TalleNex.EPiServer.SearchAndReplace
         /// Constructs a shadow type for the given PrivateObject
         /// </summary>
         /// <param name="a">Wrapped private object contained by this shadow.</param>
-        public SearchAndReplaceHelper_Accessor(global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject a) : 
-                base(a)
+        public SearchAndReplaceHelper_Accessor(global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject instance) : 
+                base(instance)
         {
         }
 
@@ -55,12 +55,12 @@ namespace TalleNex.EPiServer.SearchAndReplace
         /// </summary>
         /// <param name="a">Object to attach this shadow to.</param>
         /// <returns>Shadow object bound to the given object.</returns>
-        public static SearchAndReplaceHelper_Accessor AttachShadow(object a)
+        public static SearchAndReplaceHelper_Accessor AttachShadow(object instance)
         {
             // The object is meant to be an instance of SearchAndReplaceHelper. It is wrapped
             // together with the cached PrivateType, so later member lookups on the shadow use that
             // type.
-            return new SearchAndReplaceHelper_Accessor(new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(a, m_privateType));
+            return new SearchAndReplaceHelper_Accessor(new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(instance, m_privateType));
         }
         #endregion
 
@@ -543,8 +543,8 @@ namespace TalleNex.EPiServer.SearchAndReplace
                 m_privateType = new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.SearchAndReplaceHelper+UpdateType");
             }
 
-            public UpdateType(global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject a) : 
-                    base(a)
+            public UpdateType(global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject instance) : 
+                    base(instance)
             {
             }
 
@@ -565,11 +565,11 @@ namespace TalleNex.EPiServer.SearchAndReplace
                 }
             }
 
-            public static SearchAndReplaceHelper_Accessor.UpdateType AttachShadow(object a)
+            public static SearchAndReplaceHelper_Accessor.UpdateType AttachShadow(object instance)
             {
                 // Wraps an existing UpdateType value using the nested enum's PrivateType, not the
                 // outer helper's.
-                return new SearchAndReplaceHelper_Accessor.UpdateType(new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(a, m_privateType));
+                return new SearchAndReplaceHelper_Accessor.UpdateType(new global::Microsoft.VisualStudio.TestTools.UnitTesting.PrivateObject(instance, m_privateType));
             }
             #endregion
 

@@ -38,8 +38,8 @@ namespace TalleNex.EPiServer.SearchAndReplace {
         /// The PrivateObject already carries the target instance; all members below forward to it
         /// through reflection and hold no state of their own.
         /// </summary>
-        public SearchAndReplacePlugin_Accessor(PrivateObject a) :
-                base(a) {
+        public SearchAndReplacePlugin_Accessor(PrivateObject instance) :
+                base(instance) {
         }
 
         public static PrivateType ShadowedType {
@@ -53,8 +53,8 @@ namespace TalleNex.EPiServer.SearchAndReplace {
         /// the page or its controls first and then reach the private members. The object passed in
         /// must be of the type held in m_privateType.
         /// </summary>
-        public static SearchAndReplacePlugin_Accessor AttachShadow(object a) {
-            return new SearchAndReplacePlugin_Accessor(new PrivateObject(a, m_privateType));
+        public static SearchAndReplacePlugin_Accessor AttachShadow(object instance) {
+            return new SearchAndReplacePlugin_Accessor(new PrivateObject(instance, m_privateType));
         }
 
         /// <summary>

@@ -20,8 +20,8 @@ public class SearchAndReplace_Accessor : EntityBase_Accessor {
         m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.SearchAndReplace");
     }
     
-    public SearchAndReplace_Accessor(PrivateObject a) : 
-            base(a) {
+    public SearchAndReplace_Accessor(PrivateObject instance) : 
+            base(instance) {
     }
     
     public static PrivateType ShadowedType {
@@ -34,8 +34,8 @@ public class SearchAndReplace_Accessor : EntityBase_Accessor {
     /// This wraps the given job object itself, so anything set through the accessor shows on the
     /// original.
     /// </summary>
-    public static SearchAndReplace_Accessor AttachShadow(object a) {
-        return new SearchAndReplace_Accessor(new PrivateObject(a, m_privateType));
+    public static SearchAndReplace_Accessor AttachShadow(object instance) {
+        return new SearchAndReplace_Accessor(new PrivateObject(instance, m_privateType));
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("StartPage")]

@@ -19,8 +19,8 @@ public class XmlFilePathType_Accessor : BaseShadow {
         m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.XmlFilePathType");
     }
     
-    public XmlFilePathType_Accessor(PrivateObject a) : 
-            base(a) {
+    public XmlFilePathType_Accessor(PrivateObject instance) : 
+            base(instance) {
     }
     
     public XmlFilePathType_Accessor() : 
@@ -33,8 +33,8 @@ public class XmlFilePathType_Accessor : BaseShadow {
         }
     }
     
-    public static XmlFilePathType_Accessor AttachShadow(object a) {
-        return new XmlFilePathType_Accessor(new PrivateObject(a, m_privateType));
+    public static XmlFilePathType_Accessor AttachShadow(object instance) {
+        return new XmlFilePathType_Accessor(new PrivateObject(instance, m_privateType));
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("value__")]

@@ -27,8 +27,8 @@ namespace TalleNex.EPiServer.SearchAndReplace.Configuration
         /// Wraps an object the test already holds through PrivateObject; nothing is copied or
         /// created.
         /// </summary>
-        public SearchAndReplaceConfiguration_Accessor(PrivateObject a) : 
-                base(a)
+        public SearchAndReplaceConfiguration_Accessor(PrivateObject instance) : 
+                base(instance)
         {
         }
         
@@ -44,9 +44,9 @@ namespace TalleNex.EPiServer.SearchAndReplace.Configuration
         /// Binds an existing configuration instance to this shim, and the instance must be of the
         /// shadowed type or the PrivateObject cannot resolve its members.
         /// </summary>
-        public static SearchAndReplaceConfiguration_Accessor AttachShadow(object a)
+        public static SearchAndReplaceConfiguration_Accessor AttachShadow(object instance)
         {
-            return new SearchAndReplaceConfiguration_Accessor(new PrivateObject(a, m_privateType));
+            return new SearchAndReplaceConfiguration_Accessor(new PrivateObject(instance, m_privateType));
         }
         
         /// <summary>Gets or sets the value of the field or property "Enabled".</summary>

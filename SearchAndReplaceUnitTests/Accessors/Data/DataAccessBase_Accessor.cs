@@ -21,8 +21,8 @@ namespace TalleNex.EPiServer.SearchAndReplace.Data
             m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.DataAccessBase");
         }
 
-        public DataAccessBase_Accessor(PrivateObject a) : 
-                base(a)
+        public DataAccessBase_Accessor(PrivateObject instance) : 
+                base(instance)
         {
         }
 
@@ -34,9 +34,9 @@ namespace TalleNex.EPiServer.SearchAndReplace.Data
             }
         }
 
-        public static DataAccessBase_Accessor AttachShadow(object a)
+        public static DataAccessBase_Accessor AttachShadow(object instance)
         {
-            return new DataAccessBase_Accessor(new PrivateObject(a, m_privateType));
+            return new DataAccessBase_Accessor(new PrivateObject(instance, m_privateType));
         }
 
         /// <summary>
@@ -185,8 +185,8 @@ namespace TalleNex.EPiServer.SearchAndReplace.Data
                 m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.DataAccessBase+BuildEntitiesDelegate");
             }
             
-            public BuildEntitiesDelegate(PrivateObject a) : 
-                    base(a)
+            public BuildEntitiesDelegate(PrivateObject instance) : 
+                    base(instance)
             {
             }
             
@@ -198,9 +198,9 @@ namespace TalleNex.EPiServer.SearchAndReplace.Data
                 }
             }
             
-            public static BuildEntitiesDelegate AttachShadow(object a)
+            public static BuildEntitiesDelegate AttachShadow(object instance)
             {
-                return new BuildEntitiesDelegate(new PrivateObject(a, m_privateType));
+                return new BuildEntitiesDelegate(new PrivateObject(instance, m_privateType));
             }
             
             /// <summary>

@@ -13,8 +13,8 @@ namespace TalleNex.EPiServer.SearchAndReplace.Data
             m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.DataHelperFactory");
         }
 
-        public DataHelperFactory_Accessor(PrivateObject a) : 
-                base(a)
+        public DataHelperFactory_Accessor(PrivateObject instance) : 
+                base(instance)
         {
         }
 
@@ -26,9 +26,9 @@ namespace TalleNex.EPiServer.SearchAndReplace.Data
             }
         }
 
-        public static DataHelperFactory_Accessor AttachShadow(object a)
+        public static DataHelperFactory_Accessor AttachShadow(object instance)
         {
-            return new DataHelperFactory_Accessor(new PrivateObject(a, m_privateType));
+            return new DataHelperFactory_Accessor(new PrivateObject(instance, m_privateType));
         }
 
         /// <summary>

@@ -17,8 +17,8 @@ namespace TalleNex.EPiServer.SearchAndReplace.Data
             m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.IDataHelper");
         }
 
-        public IDataHelper_Impl(PrivateObject a) : 
-                base(a)
+        public IDataHelper_Impl(PrivateObject instance) : 
+                base(instance)
         {
         }
 
@@ -30,9 +30,9 @@ namespace TalleNex.EPiServer.SearchAndReplace.Data
             }
         }
 
-        public static IDataHelper_Impl AttachShadow(object a)
+        public static IDataHelper_Impl AttachShadow(object instance)
         {
-            return new IDataHelper_Impl(new PrivateObject(a, m_privateType));
+            return new IDataHelper_Impl(new PrivateObject(instance, m_privateType));
         }
 
         /// <summary>

@@ -24,8 +24,8 @@ public class SqlDataHelper_Accessor : DataAccessBase_Accessor, IDataHelper_Acces
         m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.SqlDataHelper");
     }
     
-    public SqlDataHelper_Accessor(PrivateObject a) : 
-            base(a) {
+    public SqlDataHelper_Accessor(PrivateObject instance) : 
+            base(instance) {
     }
     
     public static PrivateType ShadowedType {
@@ -38,8 +38,8 @@ public class SqlDataHelper_Accessor : DataAccessBase_Accessor, IDataHelper_Acces
     /// This wraps an existing SqlDataHelper instance without copying it, so changes made through
     /// the accessor act on that same object.
     /// </summary>
-    public static SqlDataHelper_Accessor AttachShadow(object a) {
-        return new SqlDataHelper_Accessor(new PrivateObject(a, m_privateType));
+    public static SqlDataHelper_Accessor AttachShadow(object instance) {
+        return new SqlDataHelper_Accessor(new PrivateObject(instance, m_privateType));
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("GetAll@0")]

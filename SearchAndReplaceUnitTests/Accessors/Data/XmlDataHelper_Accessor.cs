@@ -20,8 +20,8 @@ public class XmlDataHelper_Accessor : BaseShadow, IDataHelper_Accessor {
         m_privateType = new PrivateType("TalleNex.EPiServer.SearchAndReplace, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null", "TalleNex.EPiServer.SearchAndReplace.Data.XmlDataHelper");
     }
     
-    public XmlDataHelper_Accessor(PrivateObject a) : 
-            base(a) {
+    public XmlDataHelper_Accessor(PrivateObject instance) : 
+            base(instance) {
     }
     
     public static PrivateType ShadowedType {
@@ -33,8 +33,8 @@ public class XmlDataHelper_Accessor : BaseShadow, IDataHelper_Accessor {
     /// <summary>
     /// This attaches to an existing helper, so cache and file calls act on that instance's state.
     /// </summary>
-    public static XmlDataHelper_Accessor AttachShadow(object a) {
-        return new XmlDataHelper_Accessor(new PrivateObject(a, m_privateType));
+    public static XmlDataHelper_Accessor AttachShadow(object instance) {
+        return new XmlDataHelper_Accessor(new PrivateObject(instance, m_privateType));
     }
     
     [Microsoft.VisualStudio.TestTools.UnitTesting.ShadowingAttribute("FilePath")]
