@@ -464,9 +464,9 @@ namespace TalleNex.EPiServer.SearchAndReplace
                             // Text nodes hold decoded characters while the find text is compared
                             // in encoded form. Escaping here keeps matches in the same form as
                             // they appear in stored markup, for example "&amp;".
-                            string s = textEntry.InnerText.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
+                            string escapedText = textEntry.InnerText.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
 
-                            string newValue = FindAndReplace(s, searchAndReplace, ref elementUpdated);
+                            string newValue = FindAndReplace(escapedText, searchAndReplace, ref elementUpdated);
 
                             try
                             {
@@ -567,14 +567,14 @@ namespace TalleNex.EPiServer.SearchAndReplace
 
             string hash = string.Empty;
 
-            bool right = dynamicContentNode.Attributes["hash"] != null;
+            bool hasHash = dynamicContentNode.Attributes["hash"] != null;
 
-            if (right)
+            if (hasHash)
             {
                 hash = dynamicContentNode.Attributes["hash"].Value;
             }
 
-            IDynamicContent dynamicContent = right ? DynamicContentFactory.Instance.CreateDynamicContent(name, state, hash, true) : DynamicContentFactory.Instance.CreateDynamicContent(name, state, string.Empty, false);
+            IDynamicContent dynamicContent = hasHash ? DynamicContentFactory.Instance.CreateDynamicContent(name, state, hash, true) : DynamicContentFactory.Instance.CreateDynamicContent(name, state, string.Empty, false);
 
             foreach (PropertyData propertyData in dynamicContent.Properties)
             {
@@ -595,7 +595,7 @@ namespace TalleNex.EPiServer.SearchAndReplace
                 propertyData.Value = newValue;
             }
 
-            string html = DynamicContentFactory.Instance.GetMarkup(dynamicContent, right);
+            string html = DynamicContentFactory.Instance.GetMarkup(dynamicContent, hasHash);
 
             var stringReader = new StringReader(string.Format("<root>{0}</root>", html));
 

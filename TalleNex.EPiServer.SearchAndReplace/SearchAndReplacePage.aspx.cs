@@ -91,10 +91,10 @@ namespace TalleNex.EPiServer.SearchAndReplace
                 string html;
                 // The markup is built fully in memory and written only on success, so a failure
                 // mid-render never sends half-written HTML.
-                using (var html32TextWriter = new StringWriter())
+                using (var stringWriter = new StringWriter())
                 {
                     // open writer for the control
-                    using(var htmlTextWriter = new HtmlTextWriter(html32TextWriter))
+                    using(var htmlTextWriter = new HtmlTextWriter(stringWriter))
                     {
                         // figure out what to show
                         switch (RequestType)
@@ -107,7 +107,7 @@ namespace TalleNex.EPiServer.SearchAndReplace
 
                     // Read after the inner writer is disposed so everything it buffered has been
                     // flushed into the StringWriter.
-                    html = html32TextWriter.ToString();
+                    html = stringWriter.ToString();
                 }
 
                 Response.Write(html);
