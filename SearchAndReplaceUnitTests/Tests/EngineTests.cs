@@ -12,7 +12,7 @@ using TalleNex.EPiServer.SearchAndReplace;
 namespace SearchAndReplaceUnitTests
 {
     /// <summary>
-    /// J5: the replace engine, run from SearchAndReplaceHelper.SearchAndReplace on pages built in
+    /// The replace engine, run from SearchAndReplaceHelper.SearchAndReplace on pages built in
     /// the host stand-in.
     /// </summary>
     [TestClass]

@@ -16,7 +16,7 @@ using TalleNex.EPiServer.SearchAndReplace.Data;
 namespace SearchAndReplaceUnitTests
 {
     /// <summary>
-    /// J2–J4 and J6–J10: the admin plug-in page, through its handlers as its markup wires them.
+    /// The admin plug-in page, through its handlers as its markup wires them.
     /// </summary>
     [TestClass]
     public class PluginTests

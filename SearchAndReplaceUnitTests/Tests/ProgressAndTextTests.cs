@@ -7,7 +7,7 @@ using TalleNex.EPiServer.SearchAndReplace;
 namespace SearchAndReplaceUnitTests
 {
     /// <summary>
-    /// J11: the progress page renders a running job's counts; J13: the plug-in's texts.
+    /// The progress page renders a running job's counts; the plug-in's texts.
     /// </summary>
     [TestClass]
     public class ProgressAndTextTests

@@ -10,8 +10,8 @@ using TalleNex.EPiServer.SearchAndReplace.Data;
 namespace SearchAndReplaceUnitTests
 {
     /// <summary>
-    /// J12: both stores keep a record with its pages, dynamic properties and errors; J1: the
-    /// start-up creates the SQL objects on an empty database.
+    /// Both stores keep a record with its pages, dynamic properties and errors; the start-up
+    /// creates the SQL objects on an empty database.
     /// </summary>
     [TestClass]
     public class StorageTests
